@@ -153,7 +153,7 @@ namespace SalesChart {
         }
         private void rbCone_CheckedChanged(object sender, EventArgs e) {
             if (rbCone.Checked && ActiveChart != null) {
-                ActiveChart.ChartType = Microsoft.Office.Interop.Excel.XlChartType.xlPyramidColClustered;
+                ActiveChart.ChartType = Microsoft.Office.Interop.Excel.XlChartType.xlConeColClustered;
             }
         }
         private void rbHorizontalCylinder_CheckedChanged(object sender, EventArgs e) {

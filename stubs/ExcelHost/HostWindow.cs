@@ -14,7 +14,7 @@ namespace ExcelHost {
 
         public HostWindow(Type addInType) {
             Text = "Excel";
-            Size = new Size(640, 480);
+            Size = new Size(640, 520);
             AddIn = AddIn.Load(addInType, Excel);
             foreach (CustomTaskPane pane in AddIn.TaskPanes) {
                 var panel = new Panel { Dock = DockStyle.Right, Width = pane.Control.Width, Visible = pane.Visible };

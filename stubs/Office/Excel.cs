@@ -17,8 +17,7 @@ namespace Microsoft.Office.Interop.Excel {
     public enum XlConditionValueTypes { xlConditionValueLowestValue, xlConditionValueHighestValue, xlConditionValuePercent }
     public enum XlIconSet { xl3Symbols }
     public enum XlChartType {
-        xl3DColumn, xl3DBarClustered, xl3DPieExploded, xlCylinderColClustered, xlConeColClustered,
-        xlPyramidColClustered, xlCylinderBarClustered, xlConeBarClustered
+        xl3DColumn, xl3DBarClustered, xl3DPieExploded, xlCylinderColClustered, xlConeColClustered, xlCylinderBarClustered, xlConeBarClustered
     }
 
     public class Application {
