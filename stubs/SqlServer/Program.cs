@@ -30,7 +30,7 @@ static class Tds {
                     var (type, message) = Read(stream);
                     if (type == 0x12) Send(stream, Prelogin());
                     else if (type == 0x10) Send(stream, Login(message));
-                    else if (type == 0x01) lock (database) Send(stream, Batch(database, Encoding.Unicode.GetString(message, BitConverter.ToInt32(message, 0), message.Length - BitConverter.ToInt32(message, 0))));
+                    else if (type == 0x01) lock (database) Send(stream, Batch(database, message));
                 }
             } catch (EndOfStreamException) {
             } catch (IOException) {
@@ -79,7 +79,10 @@ static class Tds {
         return tokens.ToArray();
     }
 
-    static byte[] Batch(SqliteConnection database, string sql) {
+    /// <summary>Runs the batch's text, which follows ALL_HEADERS, whose first 4 bytes are its length.</summary>
+    static byte[] Batch(SqliteConnection database, byte[] batch) {
+        int headers = BitConverter.ToInt32(batch, 0);
+        string sql = Encoding.Unicode.GetString(batch, headers, batch.Length - headers);
         var tokens = new Writer();
         try {
             using var command = database.CreateCommand();
