@@ -64,7 +64,8 @@ namespace SalesChart {
             Microsoft.Office.Interop.Excel.Range rangeTable = Sheet.get_Range("B3", "C11");
             rangeTable.Select();//顯示選取範圍
            //轉成ListObject,相當不含標題的表格,同時將表格套用表格樣式 −Medium class ,不可改成 1、2、3等數字 
-            Sheet.ListObjects.Add(Microsoft.Office.Interop.Excel.XlListObjectSourceType.xlSrcRange, Sheet.get_Range("$B$3", "$C$11"), System.Type.Missing, Microsoft.Office.Interop.Excel.XlYesNoGuess.xlYes, System.Type.Missing).Name = "表格1";
+            // A query run again finds its table over B3:C11 already; Excel lays no table over another, so it keeps that one.
+            (rangeTable.ListObject ?? Sheet.ListObjects.Add(Microsoft.Office.Interop.Excel.XlListObjectSourceType.xlSrcRange, Sheet.get_Range("$B$3", "$C$11"), System.Type.Missing, Microsoft.Office.Interop.Excel.XlYesNoGuess.xlYes, System.Type.Missing)).Name = "表格1";
             Sheet.ListObjects["表格1"].TableStyle = "TableStyleMedium4";
            //紓欄位名稱未全顯示,為其自動調整欄寬
             Microsoft.Office.Interop.Excel.Range rangeSelect = Sheet.get_Range("A2", "Z2");

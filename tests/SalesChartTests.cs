@@ -62,6 +62,10 @@ namespace SalesChart.Tests {
             Assert.Equal(Excel.XlChartType.xl3DColumn, chart.ChartType);
             Assert.Equal("B3:C11", chart.SourceData.Address);
             Assert.True(Info.rbVerticalBar.Checked);
+            // A second 查詢 keeps the table and runs on to a new chart.
+            Info.btnQuery.PerformClick();
+            Assert.Equal("TableStyleMedium4", sheet.ListObjects["表格1"].TableStyle);
+            Assert.NotSame(chart, host.Excel.ActiveWindow.ActiveChart);
         }
 
         [Fact]

@@ -131,6 +131,8 @@ namespace Microsoft.Office.Interop.Excel {
         }
 
         public Font Font { get; } = new Font();
+        /// <summary>The table that holds this range's top left cell, or null.</summary>
+        public ListObject ListObject => Sheet.ListObjects.Overlapping(new Range(Sheet, Top, Left, Top, Left));
         public Range EntireColumn => new Range(Sheet, 1, Left, LastRow, Right);
         public FormatConditions FormatConditions {
             get {
@@ -178,10 +180,16 @@ namespace Microsoft.Office.Interop.Excel {
     public class ListObjects {
         private readonly List<ListObject> tables = new List<ListObject>();
 
+        /// <summary>Excel lays no table over another: Add refuses a range that overlaps one.</summary>
         public ListObject Add(XlListObjectSourceType SourceType, object Source, object LinkSource, XlYesNoGuess XlListObjectHasHeaders, object Destination) {
+            if (Overlapping((Range)Source) != null) throw new System.Runtime.InteropServices.COMException("A table cannot overlap another table.");
             var table = new ListObject((Range)Source, "Table" + (tables.Count + 1));
             tables.Add(table);
             return table;
+        }
+
+        internal ListObject Overlapping(Range range) {
+            return tables.FirstOrDefault(table => table.Range.Top <= range.Bottom && range.Top <= table.Range.Bottom && table.Range.Left <= range.Right && range.Left <= table.Range.Right);
         }
 
         public ListObject this[object Index] => tables.First(table => table.Name == (string)Index);
