@@ -84,7 +84,7 @@ namespace SalesChart {
             Databar1.MaxPoint.Modify(Microsoft.Office.Interop.Excel.XlConditionValueTypes.xlConditionValueHighestValue, System.Reflection.Missing.Value);
             Databar1.MinPoint.Modify(Microsoft.Office.Interop.Excel.XlConditionValueTypes.xlConditionValueLowestValue, System.Reflection.Missing.Value);
             Microsoft.Office.Interop.Excel.FormatColor Color1 = (Microsoft.Office.Interop.Excel.FormatColor)Databar1.BarColor;
-            Color1.Color = (object)5920255;
+            Color1.Color = 5920255;
             Color1.TintAndShade = 0;
           //圖示集
             Microsoft.Office.Interop.Excel.IconSetCondition Icon1 = (Microsoft.Office.Interop.Excel.IconSetCondition)rangeColumn.FormatConditions.AddIconSetCondition();
