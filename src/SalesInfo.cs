@@ -43,11 +43,11 @@ namespace SalesChart {
             TitleRange.Font.FontStyle = "粗體";
             TitleRange.Font.Size = 12;
             // 顯示「類別名稱」字串在 B3 儲存格
-            Microsoft.Office.Interop.Excel.Range ACell = Sheet.get_Range("B3", System.Reflection.Missing.Value);
-            ACell.set_Value(System.Reflection.Missing.Value, "CategoryName");
+            Microsoft.Office.Interop.Excel.Range CategoryNameCell = Sheet.get_Range("B3", System.Reflection.Missing.Value);
+            CategoryNameCell.set_Value(System.Reflection.Missing.Value, "CategoryName");
             // 顯示「銷售額」字串在 C3 儲存格
-            Microsoft.Office.Interop.Excel.Range BCell = Sheet.get_Range("C3", System.Reflection.Missing.Value);
-            BCell.set_Value(System.Reflection.Missing.Value, "CategorySales");
+            Microsoft.Office.Interop.Excel.Range CategorySalesCell = Sheet.get_Range("C3", System.Reflection.Missing.Value);
+            CategorySalesCell.set_Value(System.Reflection.Missing.Value, "CategorySales");
             // 逐筆取出 DataRow 的資料顯示在工作表
             // RowIndex 從第 4 列開始
             int RowIndex = 4;
